@@ -1,0 +1,151 @@
+namespace PictureProcess.Properties
+{
+
+
+    /// <summary>
+    ///   一个强类型的资源类，用于查找本地化的字符串等。
+    /// </summary>
+    // 此类是由 StronglyTypedResourceBuilder
+    // 类通过类似于 ResGen 或 Visual Studio 的工具自动生成的。
+    // 若要添加或移除成员，请編輯 .ResX 文件，然后重新运行 ResGen
+    // (以 /str 作为命令选项)，或重新生成 VS 项目。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    public class PhotoFrames
+    {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal PhotoFrames()
+        {
+        }
+
+        /// <summary>
+        ///   返回此类使用的缓存的 ResourceManager 实例。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if ((resourceMan == null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PictureProcess.Properties.PhotoFrames", typeof(PhotoFrames).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        /// <summary>
+        ///   使用此强类型资源类，为所有资源查找
+        ///   重写当前线程的 CurrentUICulture 属性。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture
+        {
+            get
+            {
+                return resourceCulture;
+            }
+            set
+            {
+                resourceCulture = value;
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_01
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_01", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_02
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_02", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_03
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_03", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_04
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_04", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_05
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_05", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_06
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_06", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_07
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_07", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_08
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_08", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_09
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_09", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap frame_10
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("frame_10", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+    }
+}
