@@ -82,7 +82,7 @@ namespace CustomControlLibrary.Controls
         /// <summary>
         /// A frozen 96 dpi copy of the bitmap, so one unit of the grid is one pixel.
         /// </summary>
-        private static BitmapSource ToBitmapSource(Bitmap bitmap)
+        public static BitmapSource ToBitmapSource(Bitmap bitmap)
         {
             BitmapData data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
             try

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace PictureProcess
+{
+    public partial class App : Application
+    {
+    }
+}

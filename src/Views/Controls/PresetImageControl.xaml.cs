@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace PictureProcess.Views.Controls
+{
+    public partial class PresetImageControl : UserControl
+    {
+        public static PresetImageControl Instance { get; } = new PresetImageControl();
+
+        private PresetImageControl()
+        {
+            this.InitializeComponent();
+        }
+    }
+}
