@@ -171,7 +171,7 @@ namespace PictureProcess.ViewModels.Controls
             {
                 // A new GUID in "D" format (32 hex digits in 8-4-4-4-12 groups) gives each save
                 // its own file name, so earlier saves are kept.
-                CommonData.Instance.SourceBitmap.Save($"{ this._userImageFileDir }/{ Guid.NewGuid():D}.png");
+                CommonData.Instance.SourceBitmap.Save($"{ this._userImageFileDir }/{ Guid.NewGuid():D}.png", System.Drawing.Imaging.ImageFormat.Png);
                 App.Current.Dispatcher.Invoke(() =>
                 {
                     ServiceLocator.Current.GetInstance<MainViewModel>().FullScreenContent = null;
