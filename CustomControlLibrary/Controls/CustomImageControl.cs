@@ -35,7 +35,6 @@ namespace CustomControlLibrary.Controls
             this.SourceBitmap = bitmap;
             this._isFill = isFill;
             this.Source = ToBitmapSource(bitmap);
-            this.Margin = new Thickness(0);
             if (isFill)
             {
                 this.Stretch = Stretch.Fill;
