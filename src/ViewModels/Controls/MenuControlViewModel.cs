@@ -166,16 +166,25 @@ namespace PictureProcess.ViewModels.Controls
 
             ServiceLocator.Current.GetInstance<MainViewModel>().FullScreenContent = LoadingControl.Instance;
             // Saves on a worker thread behind the loading overlay. The overlay and the tip are UI
-            // elements, so they go back through the dispatcher.
+            // elements, so they go back through the dispatcher. A failed save removes the overlay
+            // too and shows the error instead of the success tip.
             new Task(() =>
             {
-                // A new GUID in "D" format (32 hex digits in 8-4-4-4-12 groups) gives each save
-                // its own file name, so earlier saves are kept.
-                CommonData.Instance.SourceBitmap.Save($"{ this._userImageFileDir }/{ Guid.NewGuid():D}.png", System.Drawing.Imaging.ImageFormat.Png);
+                string tip = Resources.SaveSuccess;
+                try
+                {
+                    // A new GUID in "D" format (32 hex digits in 8-4-4-4-12 groups) gives each save
+                    // its own file name, so earlier saves are kept.
+                    CommonData.Instance.SourceBitmap.Save($"{ this._userImageFileDir }/{ Guid.NewGuid():D}.png", System.Drawing.Imaging.ImageFormat.Png);
+                }
+                catch (Exception ex)
+                {
+                    tip = ex.Message;
+                }
                 App.Current.Dispatcher.Invoke(() =>
                 {
                     ServiceLocator.Current.GetInstance<MainViewModel>().FullScreenContent = null;
-                    new TipControl(Resources.SaveSuccess);
+                    new TipControl(tip);
                 });
             }).Start();
         }
@@ -227,36 +236,45 @@ namespace PictureProcess.ViewModels.Controls
                 ServiceLocator.Current.GetInstance<MainViewModel>().FullScreenContent = LoadingControl.Instance;
                 new Task(() =>
                 {
-                    switch (menuAttr.Interactive)
+                    try
                     {
-                        case InteractiveTypes.Single:
-                            ImageProcess(menuAttr);
-                            break;
-                        case InteractiveTypes.Picture:
-                            App.Current.Dispatcher.Invoke(() =>
-                            {
-                                // Emptying the grid first keeps a single preset overlay, and
-                                // confirmation reads every child.
-                                PresetImageControl.Instance.PresetImgGrid.Children.Clear();
-                                CustomControlLibrary.Controls.CustomImageControl customImageControl = new CustomControlLibrary.Controls.CustomImageControl();
-                                if (menuAttr.MenuType.Equals(MenuTypes.Adding))
+                        switch (menuAttr.Interactive)
+                        {
+                            case InteractiveTypes.Single:
+                                ImageProcess(menuAttr);
+                                break;
+                            case InteractiveTypes.Picture:
+                                App.Current.Dispatcher.Invoke(() =>
                                 {
-                                    // The clone gives the control its own bitmap, separate from
-                                    // the one held in Val.
-                                    customImageControl.SetSource((menuAttr.Val as Bitmap).Clone() as Bitmap, true);
-                                }
-                                else
-                                {
-                                    customImageControl.SetSource((menuAttr.Val as Bitmap).Clone() as Bitmap);
-                                }
-                                PresetImageControl.Instance.PresetImgGrid.Children.Add(customImageControl);
-                                PresetImageControl.Instance.PresetImgGrid.UpdateLayout();
-                            });
-                            break;
-                        case InteractiveTypes.Gif:
-                            break;
+                                    // Emptying the grid first keeps a single preset overlay, and
+                                    // confirmation reads every child.
+                                    PresetImageControl.Instance.PresetImgGrid.Children.Clear();
+                                    CustomControlLibrary.Controls.CustomImageControl customImageControl = new CustomControlLibrary.Controls.CustomImageControl();
+                                    if (menuAttr.MenuType.Equals(MenuTypes.Adding))
+                                    {
+                                        // The clone gives the control its own bitmap, separate from
+                                        // the one held in Val.
+                                        customImageControl.SetSource((menuAttr.Val as Bitmap).Clone() as Bitmap, true);
+                                    }
+                                    else
+                                    {
+                                        customImageControl.SetSource((menuAttr.Val as Bitmap).Clone() as Bitmap);
+                                    }
+                                    PresetImageControl.Instance.PresetImgGrid.Children.Add(customImageControl);
+                                    PresetImageControl.Instance.PresetImgGrid.UpdateLayout();
+                                });
+                                break;
+                            case InteractiveTypes.Gif:
+                                break;
+                        }
                     }
-                    // Hides the overlay after every branch, including Gif, which does nothing.
+                    catch (Exception ex)
+                    {
+                        // A failed operation leaves the preview as it was and shows the error.
+                        App.Current.Dispatcher.Invoke(() => new TipControl(ex.GetBaseException().Message));
+                    }
+                    // Hides the overlay after every branch, including Gif, which does nothing, and
+                    // after a failure.
                     App.Current.Dispatcher.Invoke(() => ServiceLocator.Current.GetInstance<MainViewModel>().FullScreenContent = null);
                 }).Start();
             }
