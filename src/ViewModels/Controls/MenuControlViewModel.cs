@@ -200,10 +200,24 @@ namespace PictureProcess.ViewModels.Controls
 
             if (openFile.ShowDialog() ?? false)
             {
-                // Loaded twice so source and preview start as separate objects, and preview edits
-                // leave the source alone until confirmed.
-                CommonData.Instance.SourceBitmap = new Bitmap(Path.GetFullPath(openFile.FileName));
-                CommonData.Instance.PreviewBitmap = new Bitmap(Path.GetFullPath(openFile.FileName));
+                Bitmap oldSource = CommonData.Instance.SourceBitmap;
+                Bitmap oldPreview = CommonData.Instance.PreviewBitmap;
+                try
+                {
+                    // Loaded twice so source and preview start as separate objects, and preview
+                    // edits leave the source alone until confirmed.
+                    CommonData.Instance.SourceBitmap = new Bitmap(Path.GetFullPath(openFile.FileName));
+                    CommonData.Instance.PreviewBitmap = new Bitmap(Path.GetFullPath(openFile.FileName));
+                }
+                catch (Exception ex)
+                {
+                    // A file that is not a picture leaves the open one in place.
+                    new TipControl(ex.Message);
+                    return;
+                }
+                // The pictures opened before are no longer shown or edited.
+                oldSource?.Dispose();
+                oldPreview?.Dispose();
                 CurrentMenuType = MenuTypes.All;
             }
         }
@@ -466,10 +480,17 @@ namespace PictureProcess.ViewModels.Controls
         {
             if (CurrentMenuAttribute?.Interactive == InteractiveTypes.PictureAdjust)
             {
-                object[] objs = this.InvokeMethod(this.CurrentMenuAttribute.MethodName, CommonData.Instance.SourceBitmap.Clone(), this.SliderValue);
+                Bitmap clone = CommonData.Instance.SourceBitmap.Clone() as Bitmap;
+                Bitmap oldPreview = CommonData.Instance.PreviewBitmap;
+                object[] objs = this.InvokeMethod(this.CurrentMenuAttribute.MethodName, clone, this.SliderValue);
                 // Copied into a new Bitmap so the preview is a separate object from the argument
-                // slot.
+                // slot. The clone, the result and the replaced preview are then released; the
+                // preview is kept when it is the source itself.
                 CommonData.Instance.PreviewBitmap = new Bitmap(objs[0] as Bitmap);
+                clone.Dispose();
+                (objs[0] as Bitmap).Dispose();
+                if (oldPreview != CommonData.Instance.SourceBitmap)
+                    oldPreview?.Dispose();
             }
         }
 
