@@ -78,7 +78,7 @@ namespace PictureProcess.ViewModels.Controls
             }
         }
 
-        private int _siliderValue { get; set; }
+        private int _sliderValue { get; set; }
 
         /// <summary>
         /// Every write recomputes the preview synchronously when an adjust attribute is selected,
@@ -86,36 +86,36 @@ namespace PictureProcess.ViewModels.Controls
         /// </summary>
         public int SliderValue
         {
-            get => this._siliderValue;
+            get => this._sliderValue;
             set
             {
-                this._siliderValue = value;
-                this.ImageBitmapSoucePreview();
+                this._sliderValue = value;
+                this.ImageBitmapSourcePreview();
 
                 this.RaisePropertyChanged(nameof(this.SliderValue));
             }
         }
 
-        private int _siliderMaxValue { get; set; }
+        private int _sliderMaxValue { get; set; }
 
         public int SliderMaxValue
         {
-            get => this._siliderMaxValue;
+            get => this._sliderMaxValue;
             set
             {
-                this._siliderMaxValue = value;
+                this._sliderMaxValue = value;
                 this.RaisePropertyChanged(nameof(this.SliderMaxValue));
             }
         }
 
-        private int _siliderMinValue { get; set; }
+        private int _sliderMinValue { get; set; }
 
         public int SliderMinValue
         {
-            get => this._siliderMinValue;
+            get => this._sliderMinValue;
             set
             {
-                this._siliderMinValue = value;
+                this._sliderMinValue = value;
                 this.RaisePropertyChanged(nameof(this.SliderMinValue));
             }
         }
@@ -476,7 +476,7 @@ namespace PictureProcess.ViewModels.Controls
         /// not the previous preview. Needs a loaded source and a MethodName taking a bitmap and an
         /// int.
         /// </summary>
-        private void ImageBitmapSoucePreview()
+        private void ImageBitmapSourcePreview()
         {
             if (CurrentMenuAttribute?.Interactive == InteractiveTypes.PictureAdjust)
             {
