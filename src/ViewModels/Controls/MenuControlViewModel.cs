@@ -40,7 +40,7 @@ namespace PictureProcess.ViewModels.Controls
                 _currentMenuType = value;
                 this.SetSource(value);
 
-                _changedImageControl();
+                UpdateCenterContentControl();
                 this.RaisePropertyChanged(nameof(this.CurrentMenuType));
             }
         }
@@ -71,7 +71,7 @@ namespace PictureProcess.ViewModels.Controls
                 }
                 this._currentMenuAttribute = value;
 
-                _changedImageControl();
+                UpdateCenterContentControl();
 
                 this.RaisePropertyChanged(nameof(this.IsEnableConfirm));
                 this.RaisePropertyChanged(nameof(this.CurrentMenuAttribute));

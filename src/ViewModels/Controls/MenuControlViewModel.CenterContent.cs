@@ -10,7 +10,7 @@ namespace PictureProcess.ViewModels.Controls
         /// Puts the plain preview back unless the sticker or frame menu is open, whose branches in
         /// InitMenuObservableCollection put PresetImageControl there.
         /// </summary>
-        private void _changedImageControl()
+        private void UpdateCenterContentControl()
         {
             if (!this.CurrentMenuType.Equals(MenuTypes.Mapping) && !this.CurrentMenuType.Equals(MenuTypes.Adding))
             {
