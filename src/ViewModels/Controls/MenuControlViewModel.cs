@@ -45,11 +45,7 @@ namespace PictureProcess.ViewModels.Controls
             }
         }
 
-        /// <summary>
-        /// A null attribute gives false: ?. yields null, ! keeps it null, and ?? turns it into
-        /// false.
-        /// </summary>
-        public bool IsEnableConfirm => !this.CurrentMenuAttribute?.Equals(null) ?? false;
+        public bool IsEnableConfirm => this.CurrentMenuAttribute != null;
 
         private MenuAttribute _currentMenuAttribute { get; set; }
 
@@ -158,7 +154,7 @@ namespace PictureProcess.ViewModels.Controls
         private void DownloadButtonClicked()
         {
             // A null source means nothing was opened, so a tip is shown and nothing is saved.
-            if (CommonData.Instance.SourceBitmap?.Equals(null) ?? true)
+            if (CommonData.Instance.SourceBitmap == null)
             {
                 new TipControl(Resources.NoSaveDataTip);
                 return;
@@ -232,7 +228,7 @@ namespace PictureProcess.ViewModels.Controls
 
         private void MenuButtonClicked(MenuAttribute menuAttr)
         {
-            if (CommonData.Instance.SourceBitmap?.Equals(null) ?? true)
+            if (CommonData.Instance.SourceBitmap == null)
             {
                 new TipControl(Resources.NoImageTip);
                 this.SetSource();
