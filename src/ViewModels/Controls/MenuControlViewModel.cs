@@ -395,43 +395,43 @@ namespace PictureProcess.ViewModels.Controls
                     case MenuTypes.Mapping:
                         ServiceLocator.Current.GetInstance<PresetImageControlViewModel>().Cleanup();
                         ServiceLocator.Current.GetInstance<MainViewModel>().CenterContentControl = PresetImageControl.Instance;
-                        string tNameM = ResourceLanguageHelper.GetValue(this.CurrentMenuType.ToString());
+                        string mappingName = ResourceLanguageHelper.GetValue(this.CurrentMenuType.ToString());
                         // Keeps only Bitmap-returning properties, which drops the generated
                         // ResourceManager and Culture members and leaves one entry per image
                         // resource.
-                        var imageMapssM = typeof(ImageMaps).GetProperties().Where(item => item.GetMethod.ReturnType.Equals(typeof(Bitmap)));
-                        if (imageMapssM?.Count() > 0)
+                        var imageMapProperties = typeof(ImageMaps).GetProperties().Where(item => item.GetMethod.ReturnType.Equals(typeof(Bitmap)));
+                        if (imageMapProperties?.Count() > 0)
                         {
-                            foreach (var fItem in imageMapssM)
+                            foreach (var property in imageMapProperties)
                             {
                                 // GetValue's argument is the target object, which a static
                                 // property ignores; it does not pick a culture. Val and Thumb each
                                 // come from a separate property read.
-                                MenuAttribute attrM = new MenuAttribute(fItem.GetValue(ImageMaps.Culture), MenuTypes.Mapping, true, true, "", InteractiveTypes.Picture)
+                                MenuAttribute mappingAttribute = new MenuAttribute(property.GetValue(ImageMaps.Culture), MenuTypes.Mapping, true, true, "", InteractiveTypes.Picture)
                                 {
-                                    Name = tNameM,
-                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)fItem.GetValue(ImageMaps.Culture))
+                                    Name = mappingName,
+                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)property.GetValue(ImageMaps.Culture))
                                 };
-                                this.ButtonMenuObservableCollection.Add(attrM);
+                                this.ButtonMenuObservableCollection.Add(mappingAttribute);
                             }
                         }
                         break;
                     case MenuTypes.Adding:
                         ServiceLocator.Current.GetInstance<PresetImageControlViewModel>().Cleanup();
                         ServiceLocator.Current.GetInstance<MainViewModel>().CenterContentControl = PresetImageControl.Instance;
-                        string tNameA = ResourceLanguageHelper.GetValue(this.CurrentMenuType.ToString());
+                        string addingName = ResourceLanguageHelper.GetValue(this.CurrentMenuType.ToString());
                         // Same listing as the Mapping branch, over the frame resources.
-                        var imageMapssA = typeof(PhotoFrames).GetProperties().Where(item => item.GetMethod.ReturnType.Equals(typeof(Bitmap)));
-                        if (imageMapssA?.Count() > 0)
+                        var photoFrameProperties = typeof(PhotoFrames).GetProperties().Where(item => item.GetMethod.ReturnType.Equals(typeof(Bitmap)));
+                        if (photoFrameProperties?.Count() > 0)
                         {
-                            foreach (var fItem in imageMapssA)
+                            foreach (var property in photoFrameProperties)
                             {
-                                MenuAttribute attrA = new MenuAttribute(fItem.GetValue(PhotoFrames.Culture), MenuTypes.Adding, true, true, "", InteractiveTypes.Picture)
+                                MenuAttribute addingAttribute = new MenuAttribute(property.GetValue(PhotoFrames.Culture), MenuTypes.Adding, true, true, "", InteractiveTypes.Picture)
                                 {
-                                    Name = tNameA,
-                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)fItem.GetValue(PhotoFrames.Culture))
+                                    Name = addingName,
+                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)property.GetValue(PhotoFrames.Culture))
                                 };
-                                this.ButtonMenuObservableCollection.Add(attrA);
+                                this.ButtonMenuObservableCollection.Add(addingAttribute);
                             }
                         }
                         break;
