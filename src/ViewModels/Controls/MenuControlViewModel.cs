@@ -404,13 +404,11 @@ namespace PictureProcess.ViewModels.Controls
                         {
                             foreach (var property in imageMapProperties)
                             {
-                                // GetValue's argument is the target object, which a static
-                                // property ignores; it does not pick a culture. Val and Thumb each
-                                // come from a separate property read.
-                                MenuAttribute mappingAttribute = new MenuAttribute(property.GetValue(ImageMaps.Culture), MenuTypes.Mapping, true, true, "", InteractiveTypes.Picture)
+                                // Val and Thumb each come from a separate property read.
+                                MenuAttribute mappingAttribute = new MenuAttribute(property.GetValue(null), MenuTypes.Mapping, true, true, "", InteractiveTypes.Picture)
                                 {
                                     Name = mappingName,
-                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)property.GetValue(ImageMaps.Culture))
+                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)property.GetValue(null))
                                 };
                                 this.ButtonMenuObservableCollection.Add(mappingAttribute);
                             }
@@ -426,10 +424,10 @@ namespace PictureProcess.ViewModels.Controls
                         {
                             foreach (var property in photoFrameProperties)
                             {
-                                MenuAttribute addingAttribute = new MenuAttribute(property.GetValue(PhotoFrames.Culture), MenuTypes.Adding, true, true, "", InteractiveTypes.Picture)
+                                MenuAttribute addingAttribute = new MenuAttribute(property.GetValue(null), MenuTypes.Adding, true, true, "", InteractiveTypes.Picture)
                                 {
                                     Name = addingName,
-                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)property.GetValue(PhotoFrames.Culture))
+                                    Thumb = ImageHelper.Bitmap2BitmapSource((Bitmap)property.GetValue(null))
                                 };
                                 this.ButtonMenuObservableCollection.Add(addingAttribute);
                             }
@@ -446,8 +444,7 @@ namespace PictureProcess.ViewModels.Controls
                                 MenuAttribute methodAttribute = methodInfo.GetCustomAttribute<MenuAttribute>();
                                 if (methodAttribute != null && methodAttribute.IsEnable)
                                 {
-                                    MenuTypes attrMenuType = methodAttribute.MenuType;
-                                    if (attrMenuType.Equals(menuType))
+                                    if (methodAttribute.MenuType.Equals(menuType))
                                     {
                                         this.ButtonMenuObservableCollection.Add(methodAttribute);
                                     }
