@@ -1,9 +1,4 @@
-using CommonServiceLocator;
-
 using GalaSoft.MvvmLight;
-
-using PictureProcess.Helpers;
-
 
 namespace PictureProcess.ViewModels.Controls
 {
